@@ -1,0 +1,7 @@
+namespace ValbeVio.MvxPlugins.NFC
+{
+    public class NFCTag
+    {
+        public string Id { get; set; }
+    }
+}
