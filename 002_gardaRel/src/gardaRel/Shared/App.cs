@@ -7,6 +7,7 @@ using gardaRel.Shared.ViewModels;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Plugins.DownloadCache;
+using gardaRel.Shared.Database;
 
 namespace gardaRel.Shared
 {
@@ -17,6 +18,7 @@ namespace gardaRel.Shared
         {
             // register the appstart object
             Mvx.RegisterSingleton<IMvxAppStart>(new MvxAppStart<LoginViewModel>());
+            DatabaseSchema.Create(Mvx.Resolve<ISQLiteConnectionFactory>().Create(SharedConstants.DbName));
             Mvx.RegisterSingleton<ISyncService>(new SyncService());
             Mvx.RegisterSingleton<ITimeService>(new TimeService());
         }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Cirrious.MvvmCross.Community.Plugins.Sqlite;
 using Cirrious.MvvmCross.Plugins.Network;
 using Cirrious.MvvmCross.Plugins.Messenger;
-using gardaRel.Shared.Services.Json;
 using Newtonsoft.Json;
 using gardaRel.Shared.Messages;
 using gardaRel.Shared.Models;
@@ -44,14 +43,14 @@ namespace gardaRel.Shared.Services
         /// </summary>
         public async Task<bool> SyncDevice(int employeeId)
         {
+            // The flag is a plain property, not a lock. It only turns away calls that arrive
+            // after an earlier call has set it.
+            if (IsImportRunning)
+            {
+                return false;
+            }
             try
             {
-                // The flag is a plain property, not a lock. It only turns away calls that arrive
-                // after an earlier call has set it.
-                if (IsImportRunning)
-                {
-                    return false;
-                }
                 IsImportRunning = true;
                 _messenger.Publish(new SyncStartedMessage(this));
 
@@ -150,7 +149,7 @@ namespace gardaRel.Shared.Services
             }
             finally
             {
-                // This runs on every exit from the method, including the early return at the top.
+                // This runs on every exit from the transfer; the early return above stays outside.
                 _messenger.Publish(new SyncCompleteMessage(true, this));
                 IsImportRunning = false;
             }
@@ -163,12 +162,12 @@ namespace gardaRel.Shared.Services
         /// </summary>
         public async Task<bool> SendBookingData()
         {
+            if (IsExportRunning)
+            {
+                return false;
+            }
             try
             {
-                if (IsExportRunning)
-                {
-                    return false;
-                }
                 IsExportRunning = true;
 
                 // Each order goes through these steps in order: get a server id, send the children

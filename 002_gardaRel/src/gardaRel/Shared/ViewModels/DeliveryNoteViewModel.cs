@@ -128,8 +128,7 @@ namespace gardaRel.Shared.ViewModels
             }
 
             // Each chosen article becomes a booking with a count of 1. Order, article and employee
-            // data are copied into the row so it stays complete on its own. The cast truncates
-            // EanNumber to int.
+            // data are copied into the row so it stays complete on its own.
             var newArticles = obj.Articles.Select(article => new ArticleBooking()
             {
                 Number = 1,
@@ -138,7 +137,7 @@ namespace gardaRel.Shared.ViewModels
                 ArticleNumber = article.ArticleNumber,
                 ArticleShortText = article.ShortText,
                 ArticleDescription = article.Description,
-                ArticleEan = (int)article.EanNumber,
+                ArticleEan = article.EanNumber,
                 ArticleNfcId = article.ScanCode,
                 ArticleQrId = article.QrCode,
                 ArticleBillable = article.Billable,
@@ -179,7 +178,7 @@ namespace gardaRel.Shared.ViewModels
             // Subscribing before navigating makes sure the list screen's selection is received;
             // each call adds one subscription, which is removed again on receipt.
             _articleSelectToken = _messenger.Subscribe<ArticleSelectMessage>(OnArticleSelectMessage);
-            ShowViewModel<ArticleListViewModel>(new { excludeBilled = 0});
+            ShowViewModel<ArticleListViewModel>(new { type = (int)ArticleType.Article });
         }
 
         public void AddSignatureImage(string name)

@@ -57,10 +57,6 @@ namespace gardaRel.Shared.ViewModels
 
         public void Commit()
         {
-            // Every commit moves the booking date forward by one day, for example from the 3rd to
-            // the 4th, and each further commit adds another day.
-            Booking.Date = Booking.Date.AddDays(1);
-
             _conn.Update(Booking);
 
             // Publishing after Update means listeners such as the checklist reload the saved

@@ -74,7 +74,7 @@ namespace gardaRel.Shared.ViewModels
 			// This subscription is removed again in OnReloadMessage, so one reload after the
 			// comment screen refreshes the list.
 			_reloadToken = _messenger.Subscribe<ReloadMessage>(OnReloadMessage);
-			ShowViewModel<ExpenseCommentViewModel>(new { expenseId = booking.ExpenseBookingId});
+			ShowViewModel<ExpenseCommentViewModel>(new { expenseBookingId = booking.ExpenseBookingId});
 		}
 
 

@@ -70,16 +70,16 @@ namespace gardaRel.Shared.ViewModels
             if (order.Type == OrderDetailType.CheckList)
             {
                 var checkListItem = _checkListItems.Single(x => x.CheckListItemInstanceId == order.Id);
-                // Zero parent and task order ids with readOnly true open the checklist item for
-                // viewing only.
+                // With readOnly true the sent record named by checkListInstanceId opens for viewing
+                // only; the order ids are not read.
                 ShowViewModel<CheckListItemViewModel>(new { checkListInstanceId = checkListItem.CheckListItemInstanceId, parentOrderId = 0, taskOrderId = 0, readOnly = true });
             }
             else
             {
                 var task = _tasks.Single(x => x.TaskInstanceId == order.Id);
-                // The task screen receives the template task id plus the instance id as parent,
-                // opened read-only.
-                ShowViewModel<TaskViewModel>(new { taskId = task.ParentTaskId, taskOrderId = 1, parentOrderId = task.TaskInstanceId, readOnly = true });
+                // The task screen receives the template task id plus the sent instance id, opened
+                // read-only.
+                ShowViewModel<TaskViewModel>(new { taskId = task.ParentTaskId, orderId = 1, taskInstanceId = task.TaskInstanceId, readOnly = true });
             }
         }
 
