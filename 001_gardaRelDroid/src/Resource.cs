@@ -851,6 +851,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f02007c
 			public const int cab_background_top_gardarelholo = 2130837628;
 			
+			// aapt resource value: 0x7f0200a4
+			public const int green = 2130837668;
+			
 			// aapt resource value: 0x7f02007d
 			public const int ic_action_action_search = 2130837629;
 			
@@ -890,6 +893,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f020089
 			public const int ic_stat_av_play = 2130837641;
 			
+			// aapt resource value: 0x7f0200a1
+			public const int info = 2130837665;
+			
 			// aapt resource value: 0x7f02008a
 			public const int list_focused_gardarelholo = 2130837642;
 			
@@ -898,6 +904,12 @@ namespace gardaRel.Droid
 			
 			// aapt resource value: 0x7f02008c
 			public const int menu_dropdown_panel_gardarelholo = 2130837644;
+			
+			// aapt resource value: 0x7f0200a0
+			public const int minus = 2130837664;
+			
+			// aapt resource value: 0x7f02009f
+			public const int plus = 2130837663;
 			
 			// aapt resource value: 0x7f02008d
 			public const int progress_bg_gardarelholo = 2130837645;
@@ -910,6 +922,9 @@ namespace gardaRel.Droid
 			
 			// aapt resource value: 0x7f020090
 			public const int progress_secondary_gardarelholo = 2130837648;
+			
+			// aapt resource value: 0x7f0200a3
+			public const int red = 2130837667;
 			
 			// aapt resource value: 0x7f020091
 			public const int selectable_background_gardarelholo = 2130837649;
@@ -953,6 +968,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f02009e
 			public const int tab_unselected_pressed_gardarelholo = 2130837662;
 			
+			// aapt resource value: 0x7f0200a2
+			public const int warn = 2130837666;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -965,6 +983,9 @@ namespace gardaRel.Droid
 		
 		public class Id
 		{
+			
+			// aapt resource value: 0x7f090072
+			public const int CheckListGallery = 2131296370;
 			
 			// aapt resource value: 0x7f090006
 			public const int MvxBindingTagUnique = 2131296262;
@@ -1125,6 +1146,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f090066
 			public const int action_sync = 2131296358;
 			
+			// aapt resource value: 0x7f09007d
+			public const int action_vehicles = 2131296381;
+			
 			// aapt resource value: 0x7f090067
 			public const int action_worktime = 2131296359;
 			
@@ -1134,11 +1158,17 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f09005e
 			public const int activeView = 2131296350;
 			
+			// aapt resource value: 0x7f09006d
+			public const int app_version = 2131296365;
+			
 			// aapt resource value: 0x7f090035
 			public const int articleEmpty = 2131296309;
 			
 			// aapt resource value: 0x7f090034
 			public const int articleList = 2131296308;
+			
+			// aapt resource value: 0x7f090071
+			public const int authInput = 2131296369;
 			
 			// aapt resource value: 0x7f09003b
 			public const int checkImageGrid = 2131296315;
@@ -1154,6 +1184,9 @@ namespace gardaRel.Droid
 			
 			// aapt resource value: 0x7f090033
 			public const int checkedTextView1 = 2131296307;
+			
+			// aapt resource value: 0x7f090074
+			public const int commentEditText = 2131296372;
 			
 			// aapt resource value: 0x7f090051
 			public const int customerName = 2131296337;
@@ -1176,6 +1209,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f090054
 			public const int empty = 2131296340;
 			
+			// aapt resource value: 0x7f09006f
+			public const int emptyView = 2131296367;
+			
 			// aapt resource value: 0x7f090044
 			public const int expenseCount = 2131296324;
 			
@@ -1191,6 +1227,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f090041
 			public const int expenseName = 2131296321;
 			
+			// aapt resource value: 0x7f090076
+			public const int expense_menu_edit = 2131296374;
+			
 			// aapt resource value: 0x7f09000c
 			public const int homeAsUp = 2131296268;
 			
@@ -1203,11 +1242,32 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f090008
 			public const int listMode = 2131296264;
 			
+			// aapt resource value: 0x7f09006e
+			public const int listView = 2131296366;
+			
+			// aapt resource value: 0x7f090070
+			public const int login = 2131296368;
+			
 			// aapt resource value: 0x7f090049
 			public const int loginBtn = 2131296329;
 			
 			// aapt resource value: 0x7f090047
 			public const int logoView = 2131296327;
+			
+			// aapt resource value: 0x7f090075
+			public const int menu_article_add = 2131296373;
+			
+			// aapt resource value: 0x7f090077
+			public const int menu_deliverynote_add = 2131296375;
+			
+			// aapt resource value: 0x7f090079
+			public const int menu_deliverynote_save = 2131296377;
+			
+			// aapt resource value: 0x7f090078
+			public const int menu_deliverynote_signature = 2131296376;
+			
+			// aapt resource value: 0x7f09007a
+			public const int menu_expense_add = 2131296378;
 			
 			// aapt resource value: 0x7f09005d
 			public const int name = 2131296349;
@@ -1221,6 +1281,9 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f09004b
 			public const int orderDetailList = 2131296331;
 			
+			// aapt resource value: 0x7f09007e
+			public const int orderFilter = 2131296382;
+			
 			// aapt resource value: 0x7f090053
 			public const int orderList = 2131296339;
 			
@@ -1232,6 +1295,9 @@ namespace gardaRel.Droid
 			
 			// aapt resource value: 0x7f090048
 			public const int pinField = 2131296328;
+			
+			// aapt resource value: 0x7f090073
+			public const int resultSwitch = 2131296371;
 			
 			// aapt resource value: 0x7f090057
 			public const int sentIcon = 2131296343;
@@ -1265,6 +1331,12 @@ namespace gardaRel.Droid
 			
 			// aapt resource value: 0x7f09004e
 			public const int taskStart = 2131296334;
+			
+			// aapt resource value: 0x7f09007b
+			public const int task_item_camera = 2131296379;
+			
+			// aapt resource value: 0x7f09007c
+			public const int task_item_finish = 2131296380;
 			
 			// aapt resource value: 0x7f090037
 			public const int textView1 = 2131296311;
@@ -1321,6 +1393,9 @@ namespace gardaRel.Droid
 		
 		public class Layout
 		{
+			
+			// aapt resource value: 0x7f030031
+			public const int ExpenseListView = 2130903089;
 			
 			// aapt resource value: 0x7f030000
 			public const int abs__action_bar_home = 2130903040;
@@ -1442,6 +1517,12 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f030027
 			public const int SentViewItem = 2130903079;
 			
+			// aapt resource value: 0x7f030032
+			public const int row_order = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int row_section = 2130903091;
+			
 			// aapt resource value: 0x7f030028
 			public const int sherlock_spinner_dropdown_item = 2130903080;
 			
@@ -1474,6 +1555,9 @@ namespace gardaRel.Droid
 			private Layout()
 			{
 			}
+			
+			// aapt resource value: 0x7f030030
+			public const int splashscreen = 2130903088;
 		}
 		
 		public class Menu
@@ -1485,8 +1569,17 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f0b0001
 			public const int del_note_comment_menu = 2131427329;
 			
+			// aapt resource value: 0x7f0b000b
+			public const int deliveryNote = 2131427339;
+			
+			// aapt resource value: 0x7f0b000c
+			public const int deliveryNoteSignature = 2131427340;
+			
 			// aapt resource value: 0x7f0b0002
 			public const int delivery_note_menu = 2131427330;
+			
+			// aapt resource value: 0x7f0b000d
+			public const int expense = 2131427341;
 			
 			// aapt resource value: 0x7f0b0003
 			public const int expense_view_menu = 2131427331;
@@ -1494,11 +1587,20 @@ namespace gardaRel.Droid
 			// aapt resource value: 0x7f0b0004
 			public const int main_menu = 2131427332;
 			
+			// aapt resource value: 0x7f0b000a
+			public const int menu_deliverynote_details = 2131427338;
+			
 			// aapt resource value: 0x7f0b0005
 			public const int order_detail_menu = 2131427333;
 			
 			// aapt resource value: 0x7f0b0006
 			public const int sent_menu = 2131427334;
+			
+			// aapt resource value: 0x7f0b0008
+			public const int task_article_list = 2131427336;
+			
+			// aapt resource value: 0x7f0b0009
+			public const int task_checklist_item = 2131427337;
 			
 			// aapt resource value: 0x7f0b0007
 			public const int task_view_menu = 2131427335;

@@ -1223,3 +1223,38 @@ namespace Android.Media
         }
     }
 }
+
+namespace Android.Util
+{
+    /// <summary>
+    /// Android's log, written to the host's error output.
+    /// </summary>
+    public static class Log
+    {
+        public static void Debug(string tag, string message)
+        {
+            Console.Error.WriteLine("D/{0}: {1}", tag, message);
+        }
+
+        public static void Warn(string tag, string message)
+        {
+            Console.Error.WriteLine("W/{0}: {1}", tag, message);
+        }
+
+        public static void Error(string tag, string message)
+        {
+            Console.Error.WriteLine("E/{0}: {1}", tag, message);
+        }
+    }
+}
+
+namespace Android.App
+{
+    public static class Application
+    {
+        public static Context Context
+        {
+            get { return Device.Application; }
+        }
+    }
+}

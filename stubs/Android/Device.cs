@@ -28,7 +28,7 @@ namespace Android.Host
         /// <summary>
         /// Namespaces whose types a layout's element names stand for.
         /// </summary>
-        public static readonly List<string> ViewTypes = new List<string> { "Android.Widget", "Android.Views" };
+        public static readonly List<string> ViewTypes = new List<string> { "Android.Widget", "Android.Views", "Cirrious.MvvmCross.Binding.Droid.Views" };
 
         /// <summary>
         /// A 1x1 white JPEG: the camera's photo and every compressed bitmap.
@@ -68,6 +68,7 @@ namespace Android.Host
                 }
                 _services.Clear();
                 Dialogs.Clear();
+                _pendingStarts.Clear();
                 AppAssembly = launcher.Assembly;
                 if (Launching != null)
                 {
@@ -83,7 +84,38 @@ namespace Android.Host
         /// </summary>
         public static event Action Launching;
 
+        private static bool _starting;
+        private static readonly Queue<Intent> _pendingStarts = new Queue<Intent>();
+
+        /// <summary>
+        /// An activity started while another is being started follows once that one is in front.
+        /// </summary>
         public static void Start(Intent intent)
+        {
+            lock (Ui)
+            {
+                if (_starting)
+                {
+                    _pendingStarts.Enqueue(intent);
+                    return;
+                }
+                _starting = true;
+                try
+                {
+                    StartNow(intent);
+                }
+                finally
+                {
+                    _starting = false;
+                }
+                while (_pendingStarts.Count > 0)
+                {
+                    Start(_pendingStarts.Dequeue());
+                }
+            }
+        }
+
+        private static void StartNow(Intent intent)
         {
             lock (Ui)
             {

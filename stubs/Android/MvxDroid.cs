@@ -813,3 +813,18 @@ namespace Cirrious.CrossCore.Droid.Converters
     {
     }
 }
+
+namespace Cirrious.MvvmCross.Plugins.Network.Droid
+{
+    /// <summary>
+    /// The Network plugin's Android resource ids, which the app's Resource class fills in.
+    /// </summary>
+    public partial class Resource
+    {
+        public partial class String
+        {
+            public static int ApplicationName;
+            public static int Hello;
+        }
+    }
+}

@@ -48,7 +48,13 @@ namespace Xamarin.ActionbarSherlockBinding.Views
             var document = XDocument.Load(Device.ResourcePath("menu", Device.ResourceName("Menu", menuRes)));
             foreach (var item in document.Descendants("item"))
             {
-                menu.Add(Device.ResourceId("Id", item.Attribute(android + "id").Value.Split('/').Last()), (string)item.Attribute(android + "title"));
+                var title = (string)item.Attribute(android + "title");
+                if (title.StartsWith("@string/"))
+                {
+                    var strings = XDocument.Load(Device.ResourcePath("values", "strings"));
+                    title = strings.Root.Elements("string").Single(e => "@string/" + (string)e.Attribute("name") == title).Value;
+                }
+                menu.Add(Device.ResourceId("Id", item.Attribute(android + "id").Value.Split('/').Last()), title);
             }
         }
     }

@@ -10,6 +10,10 @@ using Java.Lang;
 using gardaRel.Shared.DisplayModels;
 using gardaRel.Droid.Views;
 using Cirrious.MvvmCross.Binding.BindingContext;
+using Cirrious.CrossCore;
+using Cirrious.MvvmCross.Plugins.Messenger;
+using gardaRel.Shared.Messages;
+using gardaRel.Shared.Models;
 
 namespace gardaRel.Droid.Adapters
 {
@@ -43,6 +47,14 @@ namespace gardaRel.Droid.Adapters
 
                 // apply any interaction bindings for a newly created view here...
                 (convertView as IMvxBindingContextOwner).CreateBinding(convertView).For("ItemClick").To("ItemSelectedCommand");
+
+                // a changed count is saved by the view model
+                var row = convertView;
+                row.FindViewById<EditText>(Resource.Id.delItemNum).AfterTextChanged += (sender, args) =>
+                {
+                    var booking = (ArticleBooking)((IMvxListItemView)row).DataContext;
+                    Mvx.Resolve<IMvxMessenger>().Publish(new ArticleSaveMessage(booking.ArticleBookingId, booking.Number, this));
+                };
             }
             else
             {

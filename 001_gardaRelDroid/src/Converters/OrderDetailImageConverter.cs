@@ -22,13 +22,13 @@ namespace gardaRel.Droid.Converters
         {
             switch (value)
             {
-                case OrderDetailType.Plus:
+                case OrderDetailType.TaskRunning:
                     return Resource.Drawable.plus;
                     
-                case OrderDetailType.Minus:
+                case OrderDetailType.TaskNotRunning:
                     return Resource.Drawable.minus;
                     
-                case OrderDetailType.Text:
+                case OrderDetailType.CheckList:
                     return Resource.Drawable.info;
                     
                 default:

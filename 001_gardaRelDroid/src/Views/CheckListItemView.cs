@@ -136,9 +136,10 @@ namespace gardaRel.Droid.Views
 					builder.SetTitle ("Auftrag beenden?");
 					builder.SetMessage (string.Format ("Der Auftrag {0} ist derzeit aktiv. Möchten Sie diesen Auftrag wirklich unterbrechen?", obj.OrderName));
 
-					// The positive button relies on the dialog closing by itself and does not
-					// reset _switchOrderDialog, so later switch requests no longer show a dialog.
+					// The dialog closes by itself on a button; both buttons reset _switchOrderDialog,
+					// so the next switch request shows a dialog again.
 					builder.SetPositiveButton ("Ja", (sender, args) => {
+						_switchOrderDialog = null;
 						_messenger.Publish(new SwitchOrderConfirmationResponseMessage(true, this));
 					});
 

@@ -4,6 +4,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using gardaRel.Droid.Adapters;
 using gardaRel.Droid.Support;
 using gardaRel.Shared.ViewModels;
 using SignaturePad;
@@ -41,6 +42,7 @@ namespace gardaRel.Droid.Views
 			var list = FindViewById<ListView> (Resource.Id.listView);
 			var empty = FindViewById<TextView> (Resource.Id.emptyView);
 			list.EmptyView = empty;
+			list.Adapter = new DeliveryNoteAdapter (this);
 
 			// A non-zero SignatureImageId means the note is already signed, so its items are
 			// locked against editing.

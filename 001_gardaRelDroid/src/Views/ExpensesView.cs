@@ -4,6 +4,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using gardaRel.Droid.Adapters;
 using gardaRel.Droid.Support;
 using gardaRel.Shared.ViewModels;
 using Android.Content.PM;
@@ -11,7 +12,7 @@ using Android.Content.PM;
 namespace gardaRel.Droid.Views
 {
 	/// <summary>
-	/// Lists the recorded expenses; the add menu opens the article list.
+	/// Lists the recorded expenses; the add menu opens the article list, finish submits them.
 	/// </summary>
 	[Activity (Label = "ExpensesView", ScreenOrientation = ScreenOrientation.Portrait)]
 	class ExpensesView : MvxSherlockActivity
@@ -33,6 +34,7 @@ namespace gardaRel.Droid.Views
 			var list = FindViewById<ListView> (Resource.Id.listView);
 			var empty = FindViewById<TextView> (Resource.Id.emptyView);
 			list.EmptyView = empty;
+			list.Adapter = new ExpenseAdapter (this);
 		}
 
 		public override bool OnCreateOptionsMenu(Xamarin.ActionbarSherlockBinding.Views.IMenu menu)
@@ -46,6 +48,9 @@ namespace gardaRel.Droid.Views
 			switch (item.ItemId) {
 			case Resource.Id.menu_expense_add:
 				ViewModel.ShowArticleList ();
+				break;
+			case Resource.Id.action_finish:
+				ViewModel.FinishBookings ();
 				break;
 			}
 			return true;
