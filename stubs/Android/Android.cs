@@ -354,8 +354,18 @@ namespace Android.App
         private readonly ViewGroup _content = new ViewGroup(null);
         private readonly Dictionary<string, SharedPreferences> _preferences = new Dictionary<string, SharedPreferences>();
 
+        private string _title;
+
         public Intent Intent { get; set; }
-        public string Title { get; set; }
+
+        /// <summary>
+        /// The activity's label, until the activity sets a title.
+        /// </summary>
+        public string Title
+        {
+            get { return _title ?? GetType().GetCustomAttributes(typeof(ActivityAttribute), true).Cast<ActivityAttribute>().Select(a => a.Label).FirstOrDefault(); }
+            set { _title = value; }
+        }
         public bool IsFinishing { get; private set; }
         public int LayoutId { get; private set; }
         public List<IMenuItem> Menu { get; private set; }
@@ -730,6 +740,10 @@ namespace Android.Views
                 foreach (var attribute in attributes)
                 {
                     view.LayoutAttributes[attribute.Key] = attribute.Value;
+                }
+                if (view is Android.Widget.TextView && attributes.ContainsKey("text"))
+                {
+                    ((Android.Widget.TextView)view).Text = attributes["text"];
                 }
                 views.Add(view);
             }

@@ -23,6 +23,7 @@ namespace Android.Host
         public static readonly List<Activity> BackStack = new List<Activity>();
         public static readonly List<Dialog> Dialogs = new List<Dialog>();
         public static readonly List<string> ScannedFiles = new List<string>();
+        public static readonly List<Activity> Created = new List<Activity>();
         private static readonly Dictionary<Type, Service> _services = new Dictionary<Type, Service>();
 
         /// <summary>
@@ -51,8 +52,8 @@ namespace Android.Host
         }
 
         /// <summary>
-        /// Starts the app anew at its launcher activity: the back stack, dialogs and services of an
-        /// earlier start are gone.
+        /// Starts the app anew at its launcher activity, which it returns: the back stack, dialogs and
+        /// services of an earlier start are gone.
         /// </summary>
         public static Activity Launch(Type launcher)
         {
@@ -69,13 +70,14 @@ namespace Android.Host
                 _services.Clear();
                 Dialogs.Clear();
                 _pendingStarts.Clear();
+                Created.Clear();
                 AppAssembly = launcher.Assembly;
                 if (Launching != null)
                 {
                     Launching();
                 }
                 Start(new Intent(Application, launcher));
-                return Top;
+                return Created[0];
             }
         }
 
@@ -122,6 +124,7 @@ namespace Android.Host
                 var previous = Top;
                 var activity = (Activity)Activator.CreateInstance(intent.ComponentType);
                 activity.Intent = intent;
+                Created.Add(activity);
                 if (previous != null)
                 {
                     previous.PerformPause();

@@ -261,11 +261,11 @@ namespace Cirrious.MvvmCross.Community.Plugins.Sqlite
     }
 
     /// <summary>
-    /// Opens a database file by name in the app's data folder.
+    /// Opens a database file by name in the app's data folder, a folder on this machine.
     /// </summary>
     public class MvxSqliteConnectionFactory : ISQLiteConnectionFactory
     {
-        public static string DataFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        public static string DataFolder = Path.Combine(Path.GetTempPath(), "gardaRel-data");
 
         public ISQLiteConnection Create(string address)
         {
