@@ -132,7 +132,8 @@ namespace Example
                 Console.WriteLine("{0}{1}: {2} Einträge", indent, name, rows.Count);
                 for (var i = 0; i < rows.Count; i++)
                 {
-                    var texts = ((ViewGroup)rows[i]).Children.OfType<TextView>().Select(t => t.Text).Where(t => t.Length > 0);
+                    var row = rows[i] as ViewGroup;
+                    var texts = row == null ? new[] { rows[i].GetType().Name } : row.Children.OfType<TextView>().Select(t => t.Text).Where(t => t.Length > 0);
                     Console.WriteLine("{0}  {1}: {2}", indent, i, string.Join(" | ", texts));
                 }
             }

@@ -23,6 +23,7 @@ namespace Backend
         public readonly JsonObject Seed = (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")));
         public readonly Dictionary<string, List<JsonNode>> Posted = new Dictionary<string, List<JsonNode>>();
         public readonly List<Dictionary<string, string>> Images = new List<Dictionary<string, string>>();
+        public readonly List<string> Requests = new List<string>();
 
         public List<JsonNode> Of(string resource)
         {
@@ -57,6 +58,10 @@ namespace Backend
             app.Use(async (context, next) =>
             {
                 await next();
+                lock (store.Requests)
+                {
+                    store.Requests.Add(context.Request.Method + " " + context.Request.Path);
+                }
                 Console.WriteLine("{0} {1}{2} -> {3}", context.Request.Method, context.Request.Path, context.Request.QueryString, context.Response.StatusCode);
             });
 
