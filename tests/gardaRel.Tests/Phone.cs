@@ -69,6 +69,14 @@ namespace gardaRel.Tests
             return (T)Device.Top;
         }
 
+        /// <summary>
+        /// For the screens that the app keeps internal.
+        /// </summary>
+        public static void Screen(string name)
+        {
+            Assert.True(Device.WaitFor(() => Device.Top.GetType().Name == name), name + " expected, the device shows " + Device.Top.GetType().Name);
+        }
+
         public static void Wait(Func<bool> condition, string what)
         {
             Assert.True(Device.WaitFor(condition), what);
