@@ -15,6 +15,7 @@ using Cirrious.MvvmCross.Community.Plugins.Sqlite;
 using gardaRel.Droid;
 using gardaRel.Droid.Views;
 using gardaRel.Shared;
+using gardaRel.Shared.Models;
 using Xamarin.ActionbarSherlockBinding.App;
 using Xunit;
 
@@ -143,6 +144,23 @@ namespace gardaRel.Tests
             Menu(Resource.Id.action_sync);
             Wait(() => Rows(Resource.Id.orderList).Count == 5, "the imported order list");
             return view;
+        }
+
+        /// <summary>
+        /// Records items of the Sicherheit checklist in an order instance, as the checklist screen does.
+        /// </summary>
+        public static void RecordItems(int orderInstanceId, params int[] items)
+        {
+            var checkList = Db.Find<CheckListInstance>(c => c.OrderInstanceId == orderInstanceId);
+            if (checkList == null)
+            {
+                checkList = new CheckListInstance { ParentCheckListId = 1, OrderInstanceId = orderInstanceId };
+                Db.Insert(checkList);
+            }
+            foreach (var item in items)
+            {
+                Db.Insert(new CheckListItemInstance { CheckListInstanceId = checkList.CheckListInstanceId, ParentCheckListItemId = item });
+            }
         }
 
         public static ISQLiteConnection Db
