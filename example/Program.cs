@@ -4,6 +4,8 @@
 //   menu TITLE | tap ROW | check ROW | type ID TEXT | click ID | toggle ID | button TEXT
 //   tag 04-A2-3B-1C | position LAT LON | back
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Android.App;
@@ -22,6 +24,7 @@ namespace Example
     {
         public static void Main(string[] args)
         {
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
             var splash = Device.Launch(typeof(SplashScreen));
             Console.WriteLine("Splash: Version {0}", splash.FindViewById<TextView>(Resource.Id.app_version).Text);
             Settle();
@@ -107,7 +110,8 @@ namespace Example
                 Console.WriteLine("Bildschirme: " + string.Join(" > ", Device.BackStack.Select(a => a.GetType().Name)));
                 var top = Device.Top;
                 Console.WriteLine("[{0}] {1}", top.GetType().Name, top.Title);
-                foreach (var view in top.ContentViews)
+                var filledLists = top.ContentViews.OfType<ListView>().Where(l => l.Adapter != null && l.Adapter.Count > 0).Select(l => l.EmptyView);
+                foreach (var view in top.ContentViews.Except(filledLists))
                 {
                     PrintView(view, "  ");
                 }
@@ -133,14 +137,31 @@ namespace Example
                 for (var i = 0; i < rows.Count; i++)
                 {
                     var row = rows[i] as ViewGroup;
-                    var texts = row == null ? new[] { rows[i].GetType().Name } : row.Children.OfType<TextView>().Select(t => t.Text).Where(t => t.Length > 0);
+                    var texts = (row == null ? new List<View> { rows[i] } : row.Children).Select(Describe).Where(t => t.Length > 0);
                     Console.WriteLine("{0}  {1}: {2}", indent, i, string.Join(" | ", texts));
                 }
             }
-            else if (view is TextView)
+            else
             {
-                Console.WriteLine("{0}{1}: {2}", indent, name, ((TextView)view).Text);
+                Console.WriteLine("{0}{1}: {2}", indent, name, Describe(view));
             }
+        }
+
+        /// <summary>
+        /// What a person sees of a view: its text, whether it is switched on, its icon.
+        /// </summary>
+        private static string Describe(View view)
+        {
+            if (view is CompoundButton)
+            {
+                return ((CompoundButton)view).Checked ? "an" : "aus";
+            }
+            if (view is TextView)
+            {
+                return ((TextView)view).Text;
+            }
+            var image = view as ImageView;
+            return image == null ? "" : image.DrawableId == 0 ? "Bild" : "[" + Device.ResourceName("Drawable", image.DrawableId) + "]";
         }
     }
 }
