@@ -1,4 +1,3 @@
-using System;
 using Android.Util;
 using Cirrious.CrossCore.Platform;
 
@@ -9,11 +8,6 @@ namespace gardaRel.Droid
     /// </summary>
     public class DebugTrace : IMvxTrace
     {
-        public void Trace(MvxTraceLevel level, string tag, Func<string> message)
-        {
-            Trace(level, tag, message());
-        }
-
         public void Trace(MvxTraceLevel level, string tag, string message)
         {
             switch (level)
@@ -28,11 +22,6 @@ namespace gardaRel.Droid
                     Log.Debug(tag, message);
                     break;
             }
-        }
-
-        public void Trace(MvxTraceLevel level, string tag, string message, params object[] args)
-        {
-            Trace(level, tag, string.Format(message, args));
         }
     }
 }

@@ -316,11 +316,9 @@ namespace Android.App
 
     public class PendingIntent : Java.Lang.Object
     {
-        public Intent Intent { get; private set; }
-
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, int flags)
         {
-            return new PendingIntent { Intent = intent };
+            return new PendingIntent();
         }
     }
 
@@ -367,7 +365,6 @@ namespace Android.App
             set { _title = value; }
         }
         public bool IsFinishing { get; private set; }
-        public int LayoutId { get; private set; }
         public List<IMenuItem> Menu { get; private set; }
 
         public List<View> ContentViews
@@ -434,7 +431,6 @@ namespace Android.App
         /// </summary>
         public virtual void SetContentView(int layoutResID)
         {
-            LayoutId = layoutResID;
             _content.Children.Clear();
             _content.Children.AddRange(LayoutFile.CreateViews(this, layoutResID));
         }
@@ -910,15 +906,12 @@ namespace Android.Widget
         {
         }
 
-        public Android.Graphics.Bitmap Bitmap { get; private set; }
-
         public void SetScaleType(ScaleType scaleType)
         {
         }
 
         public void SetImageBitmap(Android.Graphics.Bitmap bitmap)
         {
-            Bitmap = bitmap;
         }
 
         /// <summary>
@@ -962,15 +955,11 @@ namespace Android.Widget
             return true;
         }
 
-        public event EventHandler DataSetChanged;
-
+        /// <summary>
+        /// Nothing is drawn; the host asks for rows when it looks.
+        /// </summary>
         public void NotifyDataSetChanged()
         {
-            var handler = DataSetChanged;
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
         }
     }
 
@@ -997,14 +986,6 @@ namespace Android.Widget
         }
     }
 
-    public class AdapterView
-    {
-        public class ItemClickEventArgs : EventArgs
-        {
-            public int Position { get; set; }
-        }
-    }
-
     /// <summary>
     /// A list of its adapter's rows; the host taps and checks rows by position.
     /// </summary>
@@ -1021,15 +1002,11 @@ namespace Android.Widget
         public View EmptyView { get; set; }
         public ChoiceMode ChoiceMode { get; set; }
 
-        public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
-
+        /// <summary>
+        /// The host taps a row; the lists that the app binds take the tap.
+        /// </summary>
         public virtual void PerformItemClick(int position)
         {
-            var handler = ItemClick;
-            if (handler != null && Enabled)
-            {
-                handler(this, new AdapterView.ItemClickEventArgs { Position = position });
-            }
         }
 
         public void SetItemChecked(int position, bool value)
@@ -1176,7 +1153,7 @@ namespace Android.Provider
 namespace Android.Media
 {
     /// <summary>
-    /// The media scanner takes each file it is given at once and reports it scanned.
+    /// The media scanner reports each file it is given scanned at once.
     /// </summary>
     public class MediaScannerConnection : Java.Lang.Object
     {
@@ -1194,10 +1171,6 @@ namespace Android.Media
 
         public void ScanFile(string path, string mimeType)
         {
-            lock (Device.Ui)
-            {
-                Device.ScannedFiles.Add(path);
-            }
             var listener = _client as IOnScanCompletedListener;
             if (listener != null)
             {

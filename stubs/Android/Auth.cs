@@ -10,16 +10,11 @@ using Android.OS;
 
 namespace Xamarin.Auth
 {
+    /// <summary>
+    /// A signed-in account; the stand-in provider gives none.
+    /// </summary>
     public class Account
     {
-        public Account(string username, IDictionary<string, string> properties)
-        {
-            Username = username;
-            Properties = new Dictionary<string, string>(properties);
-        }
-
-        public string Username { get; private set; }
-        public Dictionary<string, string> Properties { get; private set; }
     }
 
     public class AuthenticatorCompletedEventArgs : EventArgs

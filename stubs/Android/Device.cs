@@ -22,7 +22,6 @@ namespace Android.Host
         public static readonly object Ui = new object();
         public static readonly List<Activity> BackStack = new List<Activity>();
         public static readonly List<Dialog> Dialogs = new List<Dialog>();
-        public static readonly List<string> ScannedFiles = new List<string>();
         public static readonly List<Activity> Created = new List<Activity>();
         private static readonly Dictionary<Type, Service> _services = new Dictionary<Type, Service>();
 

@@ -624,7 +624,6 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
 {
     public interface IMvxAndroidBindingContext
     {
-        object DataContext { get; set; }
     }
 }
 

@@ -28,11 +28,6 @@ namespace Cirrious.CrossCore
             lock (_registry) { _registry[typeof(TInterface)] = () => IocConstruct(typeof(TType)); }
         }
 
-        public static bool CanResolve<T>()
-        {
-            lock (_registry) { return _registry.ContainsKey(typeof(T)); }
-        }
-
         public static T Resolve<T>() where T : class
         {
             return (T)Resolve(typeof(T));
@@ -81,11 +76,6 @@ namespace Cirrious.CrossCore
                 Console.Error.WriteLine("{0}: {1}", level, text);
             }
         }
-
-        public static void Trace(string message, params object[] args)
-        {
-            Trace(MvxTraceLevel.Diagnostic, message, args);
-        }
     }
 }
 
@@ -100,9 +90,7 @@ namespace Cirrious.CrossCore.Platform
 
     public interface IMvxTrace
     {
-        void Trace(MvxTraceLevel level, string tag, Func<string> message);
         void Trace(MvxTraceLevel level, string tag, string message);
-        void Trace(MvxTraceLevel level, string tag, string message, params object[] args);
     }
 }
 

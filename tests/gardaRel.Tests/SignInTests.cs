@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using Android.Host;
 using Android.Widget;
 using Cirrious.CrossCore;
@@ -7,6 +9,7 @@ using gardaRel.Droid.Views;
 using gardaRel.Shared;
 using gardaRel.Shared.Models;
 using gardaRel.Shared.Services;
+using ValbeVio.MvxPlugins.NFC;
 using Xamarin.Auth;
 using Xunit;
 
@@ -68,6 +71,29 @@ namespace gardaRel.Tests
             Device.PresentTag(new byte[] { 0x04, 0xB7, 0x11, 0x9E });
 
             Assert.Equal("Bernd Huber", Phone.Screen<OrderView>().Title);
+        }
+
+        [Fact]
+        public void WithoutNfcTheLoginSaysSoAndAReadEndsAtItsTimeoutOrCancel()
+        {
+            Device.NfcEnabled = false;
+            try
+            {
+                Assert.Equal("Nfc failure", Phone.Launch().FindViewById<TextView>(Resource.Id.nfcStatus).Text);
+            }
+            finally
+            {
+                Device.NfcEnabled = true;
+            }
+
+            var read = Mvx.Resolve<IReadTask>();
+            Assert.True(read.IsSupported);
+            var timedOut = read.ReadTag(CancellationToken.None, TimeSpan.FromMilliseconds(50));
+            Assert.True(Device.WaitFor(() => timedOut.IsCanceled, 2000));
+            var cancel = new CancellationTokenSource();
+            var cancelled = read.ReadTag(cancel.Token);
+            cancel.Cancel();
+            Assert.True(cancelled.IsCanceled);
         }
 
         [Fact]
