@@ -26,7 +26,7 @@ namespace gardaRel.Tests
         }
 
         [Fact]
-        public void DeliveryNoteTakesArticlesCountsDetailsAndASignatureThenLocks()
+        public void DeliveryNoteTakesArticlesCountsDetailsAndASignatureThenLocksAndIsSent()
         {
             Phone.SignInAndImport();
             Phone.Tap(Resource.Id.orderList, 1);
@@ -63,6 +63,20 @@ namespace gardaRel.Tests
             Device.Top.Finish();
             Phone.Menu(Resource.Id.expense_menu_edit);
             Assert.False(Phone.Screen<DeliveryNoteView>().FindViewById<ListView>(Resource.Id.listView).Enabled);
+
+            Device.Top.Finish();
+            Phone.Menu(Resource.Id.menu_article_add);
+            Phone.Screen<OrderView>();
+            Phone.Menu(Resource.Id.action_sent);
+            var images = Phone.Server.Images.Count;
+            Phone.Menu(Resource.Id.action_sync);
+            Phone.Wait(() => Phone.Db.Table<OrderInstance>().Single().Sent, "order sent");
+            var sent = Phone.Server.Of("deliverynote").Last()["ArticleBooking"].AsArray().Single();
+            Assert.Equal(4006381333931, (long)sent["ArticleEan"]);
+            Assert.Equal(3, (int)sent["Number"]);
+            Assert.Equal("Bitte nachbestellen", (string)sent["Comment"]);
+            Assert.Equal(images + 1, Phone.Server.Images.Count);
+            Assert.True(Phone.Server.Images.Last().ContainsKey("OrderInstanceId"));
         }
 
         [Fact]

@@ -77,6 +77,8 @@ namespace gardaRel.Tests
         {
             OpenPumpOrder();
             Assert.Empty(Phone.MenuTitles());
+            Assert.True(Mvx.Resolve<ITimeService>().StartOrder(1).Result);
+            Assert.Equal(new[] { "Fertig", "Lieferschein" }, Phone.MenuTitles());
 
             StartTravelTask();
 
