@@ -109,23 +109,33 @@ namespace gardaRel.Shared.ViewModels
             Images = _conn.Table<Image>().Where(x => x.CheckListItemInstanceId == recordId).ToList();
         }
 
+        private bool IsActive()
+        {
+            return _time.ActiveOrderInstance != null && _time.ActiveOrderInstance.ParentOrderId == _orderId;
+        }
+
+        /// <summary>
+        /// The checklist's record in the active order instance, if there is one.
+        /// </summary>
+        private CheckListInstance FindCheckList()
+        {
+            var orderInstanceId = _time.ActiveOrderInstance.OrderInstanceId;
+            return _conn.Find<CheckListInstance>(x => x.ParentCheckListId == _checkListId && x.OrderInstanceId == orderInstanceId);
+        }
+
+        private CheckListItemInstance FindRecord(CheckListInstance checkList)
+        {
+            var checkListInstanceId = checkList.CheckListInstanceId;
+            return _conn.Find<CheckListItemInstance>(x => x.CheckListInstanceId == checkListInstanceId && x.ParentCheckListItemId == _checkListItemId);
+        }
+
         /// <summary>
         /// The item's record in the active instance of this order, if there is one.
         /// </summary>
         private CheckListItemInstance FindRecord()
         {
-            if (_time.ActiveOrderInstance == null || _time.ActiveOrderInstance.ParentOrderId != _orderId)
-            {
-                return null;
-            }
-            var orderInstanceId = _time.ActiveOrderInstance.OrderInstanceId;
-            var checkList = _conn.Find<CheckListInstance>(x => x.ParentCheckListId == _checkListId && x.OrderInstanceId == orderInstanceId);
-            if (checkList == null)
-            {
-                return null;
-            }
-            var checkListInstanceId = checkList.CheckListInstanceId;
-            return _conn.Find<CheckListItemInstance>(x => x.CheckListInstanceId == checkListInstanceId && x.ParentCheckListItemId == _checkListItemId);
+            var checkList = IsActive() ? FindCheckList() : null;
+            return checkList == null ? null : FindRecord(checkList);
         }
 
         /// <summary>
@@ -134,32 +144,30 @@ namespace gardaRel.Shared.ViewModels
         /// </summary>
         private async Task<CheckListItemInstance> StartRecord()
         {
-            if ((_time.ActiveOrderInstance == null || _time.ActiveOrderInstance.ParentOrderId != _orderId) && !await _time.StartOrder(_orderId))
+            if (!IsActive() && !await _time.StartOrder(_orderId))
             {
                 return null;
             }
-            var record = FindRecord();
-            if (record != null)
-            {
-                return record;
-            }
 
-            var orderInstanceId = _time.ActiveOrderInstance.OrderInstanceId;
-            var checkList = _conn.Find<CheckListInstance>(x => x.ParentCheckListId == _checkListId && x.OrderInstanceId == orderInstanceId);
+            var checkList = FindCheckList();
             if (checkList == null)
             {
-                checkList = new CheckListInstance { ParentCheckListId = _checkListId, OrderInstanceId = orderInstanceId };
+                checkList = new CheckListInstance { ParentCheckListId = _checkListId, OrderInstanceId = _time.ActiveOrderInstance.OrderInstanceId };
                 _conn.Insert(checkList);
             }
-            record = new CheckListItemInstance
+            var record = FindRecord(checkList);
+            if (record == null)
             {
-                CheckListInstanceId = checkList.CheckListInstanceId,
-                ParentCheckListItemId = _checkListItemId,
-                CheckListPointShortText = Item.Name,
-                Comment = "",
-                Timestamp = DateTime.Now
-            };
-            _conn.Insert(record);
+                record = new CheckListItemInstance
+                {
+                    CheckListInstanceId = checkList.CheckListInstanceId,
+                    ParentCheckListItemId = _checkListItemId,
+                    CheckListPointShortText = Item.Name,
+                    Comment = "",
+                    Timestamp = DateTime.Now
+                };
+                _conn.Insert(record);
+            }
             return record;
         }
 
