@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Android.Host;
 using Android.Widget;
@@ -36,6 +37,8 @@ namespace gardaRel.Tests
             Phone.Menu(Resource.Id.expense_menu_edit);
             Phone.Screen<DeliveryNoteView>();
 
+            Phone.Menu(Resource.Id.menu_deliverynote_add);
+            Phone.Screen<ArticleListView>().Finish();
             Phone.Menu(Resource.Id.menu_deliverynote_add);
             PickArticle(0, "Dichtung 20 mm");
             Phone.Screen<DeliveryNoteView>();
@@ -80,11 +83,30 @@ namespace gardaRel.Tests
         }
 
         [Fact]
+        public void ADeliveryNoteSignedBeforeAnyArticleOnAFreshDeviceIsKept()
+        {
+            Phone.SignInAndImport();
+            Assert.True(Mvx.Resolve<ITimeService>().StartOrder(3).Result);
+            Phone.Tap(Resource.Id.orderList, 1);
+            Phone.Menu(Resource.Id.expense_menu_edit);
+            Phone.Screen<DeliveryNoteView>();
+
+            Phone.Menu(Resource.Id.menu_deliverynote_signature);
+            Phone.Menu(Resource.Id.menu_deliverynote_save);
+            var note = Phone.Db.Table<DeliveryNoteBooking>().Single();
+            var image = Phone.Db.Table<Image>().Single();
+            Assert.Equal(image.ImageId, note.SignatureImageId);
+            Assert.True(File.Exists(Path.Combine(Android.OS.Environment.ExternalStorageRoot, "Pictures", "gardaRel", image.Name)));
+        }
+
+        [Fact]
         public void ExpensesAreAddedCountedEditedAndFinishedThenSent()
         {
             Phone.SignInAndImport();
             Phone.Menu(Resource.Id.action_expenses);
             Phone.Screen("ExpensesView");
+            Phone.Menu(Resource.Id.menu_expense_add);
+            Phone.Screen<ArticleListView>().Finish();
             Phone.Menu(Resource.Id.menu_expense_add);
             PickArticle(0, "Kilometerpauschale");
             Phone.Screen("ExpensesView");

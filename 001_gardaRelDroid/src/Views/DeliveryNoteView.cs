@@ -95,15 +95,18 @@ namespace gardaRel.Droid.Views
 
 				var sign_dir = new Java.IO.File(Android.OS.Environment.GetExternalStoragePublicDirectory(
 					Android.OS.Environment.DirectoryPictures), "gardaRel");
+				if (!sign_dir.Exists ()) {
+					sign_dir.Mkdirs ();
+				}
 
 				var signatureName = string.Format ("{0}.jpg", System.Guid.NewGuid ());
 				var fileName = new Java.IO.File (sign_dir, signatureName);
 
-				var stream = new FileStream (fileName.Path, FileMode.OpenOrCreate, FileAccess.Write);
-				// The image is saved as a JPEG at quality 75 in the shared picture folder under a
-				// GUID name.
-				bitmap.Compress (Bitmap.CompressFormat.Jpeg, 75, stream);
-				stream.Close ();
+				using (var stream = new FileStream (fileName.Path, FileMode.OpenOrCreate, FileAccess.Write)) {
+					// The image is saved as a JPEG at quality 75 in the shared picture folder under a
+					// GUID name.
+					bitmap.Compress (Bitmap.CompressFormat.Jpeg, 75, stream);
+				}
 
 				_signature.Visibility = ViewStates.Gone;
 				// Clearing the pad makes the menu switch back to the normal delivery-note menu on

@@ -16,7 +16,7 @@ namespace gardaRel.Shared.ViewModels
 {
     /// <summary>
     /// Shows the delivery note of one order instance. The note is created lazily when the first
-    /// articles are added.
+    /// articles are added or it is signed.
     /// </summary>
     public class DeliveryNoteViewModel : MvxViewModel
     {
@@ -176,13 +176,25 @@ namespace gardaRel.Shared.ViewModels
         public void ShowArticleList()
         {
             // Subscribing before navigating makes sure the list screen's selection is received;
-            // each call adds one subscription, which is removed again on receipt.
+            // each call replaces the subscription of a list left without a selection, and the
+            // subscription is removed again on receipt.
+            if (_articleSelectToken != null)
+            {
+                _messenger.Unsubscribe<ArticleSelectMessage>(_articleSelectToken);
+            }
             _articleSelectToken = _messenger.Subscribe<ArticleSelectMessage>(OnArticleSelectMessage);
             ShowViewModel<ArticleListViewModel>(new { type = (int)ArticleType.Article });
         }
 
         public void AddSignatureImage(string name)
         {
+            // A note signed before any articles were added is inserted here.
+            if (_deliveryNote == null)
+            {
+                _deliveryNote = new DeliveryNoteBooking() { OrderInstanceId = _orderInstanceId };
+                _conn.Insert(_deliveryNote);
+            }
+
             var sigImage = new Image()
             {
                 DeliveryBookingId = _orderInstanceId,
@@ -193,7 +205,6 @@ namespace gardaRel.Shared.ViewModels
 
             _conn.Insert(sigImage);
             // Insert fills ImageId, so the note can only be linked to the image after the insert.
-            // This throws if no note exists yet.
             _deliveryNote.SignatureImageId = sigImage.ImageId;
             _conn.Update(_deliveryNote);
         }

@@ -139,7 +139,12 @@ namespace gardaRel.Shared.ViewModels
 		public void ShowArticleList()
 		{
 			// The subscription is removed by OnArticleSelectMessage, so each call expects one
-			// selection message.
+			// selection message; a list left without a selection leaves its subscription, which
+			// is replaced here.
+			if (_token != null)
+			{
+				_messenger.Unsubscribe<ArticleSelectMessage>(_token);
+			}
 			_token = _messenger.Subscribe<ArticleSelectMessage>(OnArticleSelectMessage);
 			// 1 ist nfc
 			ShowViewModel<ArticleListViewModel>(new { type = 1 });
