@@ -49,6 +49,7 @@ namespace gardaRel.Shared.Services
             {
                 return false;
             }
+            var success = false;
             try
             {
                 IsImportRunning = true;
@@ -140,6 +141,7 @@ namespace gardaRel.Shared.Services
                 _conn.InsertAll(departments, "OR REPLACE");
                 _conn.Commit();
 
+                success = true;
                 return true;
             }
             catch (JsonException)
@@ -149,8 +151,9 @@ namespace gardaRel.Shared.Services
             }
             finally
             {
-                // This runs on every exit from the transfer; the early return above stays outside.
-                _messenger.Publish(new SyncCompleteMessage(true, this));
+                // This runs on every exit from the transfer and tells whether it went through; the
+                // early return above stays outside.
+                _messenger.Publish(new SyncCompleteMessage(success, this));
                 IsImportRunning = false;
             }
         }
@@ -439,11 +442,12 @@ namespace gardaRel.Shared.Services
                 if (respString != null)
                 {
                     var respObj = JsonConvert.DeserializeAnonymousType(respString, returnObj);
-                    // A non-positive id returns at once, without publishing SendFinishedMessage
-                    // and with the remaining bookings unsent.
+                    // A non-positive id stops the loop like a missing response, with the remaining
+                    // bookings unsent.
                     if (respObj.resource <= 0)
                     {
-                        return false;
+                        success = false;
+                        break;
                     }
                     booking.Sent = true;
                     _conn.Update(booking);
