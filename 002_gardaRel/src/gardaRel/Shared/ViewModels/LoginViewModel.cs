@@ -67,6 +67,11 @@ namespace gardaRel.Shared.ViewModels
 				NfcStatus = "Nfc failure";
 				return;
 			}
+			// A read still waiting from an earlier call is stopped before the new one starts.
+			if (_cancellationToken != null)
+			{
+				_cancellationToken.Cancel();
+			}
 			_cancellationToken = new CancellationTokenSource();
 			NfcStatus = "Nfc listening";
 			

@@ -140,6 +140,9 @@ namespace gardaRel.Shared.ViewModels
             if (!_readTask.IsSupported)
                 return;
 
+            // A read still waiting from an earlier call is stopped before the new one starts.
+            if (_cancellationToken != null)
+                _cancellationToken.Cancel();
             _cancellationToken = new CancellationTokenSource();
             // The read waits up to ten minutes and runs its continuation off the UI thread; the
             // token lets navigation stop it.
