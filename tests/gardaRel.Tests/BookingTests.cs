@@ -35,6 +35,8 @@ namespace gardaRel.Tests
             Phone.Menu(Resource.Id.action_save);
             Phone.Screen<OrderDetailView>();
             Phone.Menu(Resource.Id.expense_menu_edit);
+            Phone.Screen<DeliveryNoteView>().Finish();
+            Phone.Menu(Resource.Id.expense_menu_edit);
             Phone.Screen<DeliveryNoteView>();
 
             Phone.Menu(Resource.Id.menu_deliverynote_add);
@@ -44,9 +46,9 @@ namespace gardaRel.Tests
             Phone.Screen<DeliveryNoteView>();
             var row = Phone.Rows(Resource.Id.listView).Single();
             Assert.Equal("1", Phone.Text(row, Resource.Id.delItemNum));
-            row.FindViewById<EditText>(Resource.Id.delItemNum).Text = "3";
+            row.FindViewById<EditText>(Resource.Id.delItemNum).Text = "2";
             var booking = Phone.Db.Table<ArticleBooking>().Single();
-            Assert.Equal(3, booking.Number);
+            Assert.Equal(2, booking.Number);
             Assert.Equal(4006381333931, booking.ArticleEan);
             Assert.Equal("Anna Berger", booking.EmployeeName);
 
@@ -55,7 +57,9 @@ namespace gardaRel.Tests
             Phone.Type(Resource.Id.textView2, "Bitte nachbestellen");
             Phone.Menu(Resource.Id.menu_deliverynote_save);
             Phone.Screen<DeliveryNoteView>();
+            Phone.Rows(Resource.Id.listView).Single().FindViewById<EditText>(Resource.Id.delItemNum).Text = "3";
             Assert.Equal("Bitte nachbestellen", Phone.Db.Table<ArticleBooking>().Single().Comment);
+            Assert.Equal(3, Phone.Db.Table<ArticleBooking>().Single().Number);
 
             Phone.Menu(Resource.Id.menu_deliverynote_signature);
             Phone.Menu(Resource.Id.menu_deliverynote_save);
@@ -103,6 +107,9 @@ namespace gardaRel.Tests
         public void ExpensesAreAddedCountedEditedAndFinishedThenSent()
         {
             Phone.SignInAndImport();
+            Phone.Menu(Resource.Id.action_expenses);
+            Phone.Screen("ExpensesView");
+            Device.Top.Finish();
             Phone.Menu(Resource.Id.action_expenses);
             Phone.Screen("ExpensesView");
             Phone.Menu(Resource.Id.menu_expense_add);

@@ -166,11 +166,16 @@ namespace gardaRel.Shared.ViewModels
 
         private void OnArticleSaveMessage(ArticleSaveMessage msg)
         {
-            // Single throws if the id is not in the loaded list, so only articles of this note can
-            // be saved.
-            var model = Articles.Single(x => x.ArticleBookingId == msg.Id);
+            // Only articles in the loaded list are saved. A note screen left earlier may still get
+            // the message while its list holds none or an old copy, so only the count is written
+            // and a comment saved meanwhile on the detail screen stays.
+            var model = Articles == null ? null : Articles.SingleOrDefault(x => x.ArticleBookingId == msg.Id);
+            if (model == null)
+            {
+                return;
+            }
             model.Number = msg.Number;
-            _conn.Update(model);
+            _conn.Execute("UPDATE ArticleBooking SET Number = ? WHERE ArticleBookingId = ?", model.Number, model.ArticleBookingId);
         }
 
         public void ShowArticleList()

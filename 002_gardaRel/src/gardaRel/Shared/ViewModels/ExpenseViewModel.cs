@@ -123,9 +123,13 @@ namespace gardaRel.Shared.ViewModels
 
 		private void OnExpenseSaveMessage(ExpenseSaveMessage msg)
 		{
-			// Single throws if no shown booking has that id, for example after the list was
-			// reloaded without it.
-			var booking = Bookings.Single(x => x.ExpenseBookingId == msg.Id);
+			// An expense screen left earlier may still get the message; a booking it does not show
+			// is left to the screen that shows it.
+			var booking = Bookings.SingleOrDefault(x => x.ExpenseBookingId == msg.Id);
+			if (booking == null)
+			{
+				return;
+			}
 			booking.Number = msg.Number;
 			_conn.Update(booking);
 		}
