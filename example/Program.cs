@@ -88,9 +88,14 @@ namespace Example
             Print();
         }
 
+        /// <summary>
+        /// A field in a list row (the first row that has it) comes before one of the screen.
+        /// </summary>
         private static TextView View(string idName)
         {
-            return Device.Top.FindViewById<TextView>(Device.ResourceId("Id", idName));
+            var id = Device.ResourceId("Id", idName);
+            var inRow = Device.Top.ContentViews.OfType<ListView>().SelectMany(l => l.Rows()).OfType<ViewGroup>().Select(r => r.FindViewById<TextView>(id)).FirstOrDefault(v => v != null);
+            return inRow ?? Device.Top.FindViewById<TextView>(id);
         }
 
         /// <summary>
