@@ -30,10 +30,10 @@ namespace gardaRel.Shared.Services
         {
             IsExportRunning = false;
             IsImportRunning = false;
-            _webService = (IWebService)Cirrious.CrossCore.Mvx.Resolve<IWebService>();
-            var cf = (ISQLiteConnectionFactory)Cirrious.CrossCore.Mvx.Resolve<ISQLiteConnectionFactory>();
-            _conn = cf.Create("gardaRel.db");
-            _messenger = (IMvxMessenger)Cirrious.CrossCore.Mvx.Resolve<IMvxMessenger>();
+            _webService = Cirrious.CrossCore.Mvx.Resolve<IWebService>();
+            var cf = Cirrious.CrossCore.Mvx.Resolve<ISQLiteConnectionFactory>();
+            _conn = cf.Create(SharedConstants.DbName);
+            _messenger = Cirrious.CrossCore.Mvx.Resolve<IMvxMessenger>();
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace gardaRel.Shared.Services
                 var customersJson = await _webService.Get(SharedConstants.EmployeeCustomersUrl(employeeId), new Dictionary<string, string>(), null);
                 List<Customer> customers = JsonConvert.DeserializeObject<List<Customer>>(customersJson);
 
-                var vehiclesJson = await _webService.Get("http://devapi.backend.example/api/vehicle", new Dictionary<string, string>(), null);
+                var vehiclesJson = await _webService.Get(SharedConstants.VehicleListUrl, new Dictionary<string, string>(), null);
                 List<Vehicle> vehicles = JsonConvert.DeserializeObject<List<Vehicle>>(vehiclesJson);
 
                 var tasksJson = await _webService.Get(SharedConstants.EmployeeTasksUrl(employeeId), new Dictionary<string, string>(), null);
@@ -137,7 +137,7 @@ namespace gardaRel.Shared.Services
                 _conn.InsertAll(newCheckLists.CheckListItems, "OR REPLACE");
                 _conn.InsertAll(orders, "OR REPLACE");
                 _conn.InsertAll(customers, "OR REPLACE");
-                _conn.InsertAll(vehicles, "OR REPLACe");
+                _conn.InsertAll(vehicles, "OR REPLACE");
                 _conn.InsertAll(departments, "OR REPLACE");
                 _conn.Commit();
 
@@ -184,7 +184,7 @@ namespace gardaRel.Shared.Services
                     // posted again.
                     if (orderInstance.ServerId == 0)
                     {
-                        var orderInstanceJson = await _webService.Post("http://devapi.backend.example/api/orderinstance", null, JsonConvert.SerializeObject(orderInstance));
+                        var orderInstanceJson = await _webService.Post(SharedConstants.OrderInstanceUrl, null, JsonConvert.SerializeObject(orderInstance));
                         var objectDef = new { resource = 0 };
                         if (orderInstanceJson != null)
                         {
@@ -214,7 +214,7 @@ namespace gardaRel.Shared.Services
                         // Children carry the server id of their parent, because local ids mean
                         // nothing to the server.
                         taskInstance.ServerOrderInstanceId = orderInstance.ServerId;
-                        var taskInstanceJson = await _webService.Post("http://devapi.backend.example/api/taskinstance", null ,JsonConvert.SerializeObject(taskInstance));
+                        var taskInstanceJson = await _webService.Post(SharedConstants.TaskInstanceUrl, null ,JsonConvert.SerializeObject(taskInstance));
                         var objectDef = new { resource = 0 };
                         if (taskInstanceJson != null)
                         {
@@ -249,7 +249,7 @@ namespace gardaRel.Shared.Services
                         if (checkList.ServerId == 0)
                         {
                             checkList.ServerOrderInstanceId = orderInstance.ServerId;
-                            var checkListJson = await _webService.Post("http://devapi.backend.example/api/checklistinstance", null ,JsonConvert.SerializeObject(checkList));
+                            var checkListJson = await _webService.Post(SharedConstants.CheckListInstanceUrl, null ,JsonConvert.SerializeObject(checkList));
                             var objectDef = new { resource = 0 };
                             if (checkListJson != null)
                             {
@@ -276,7 +276,7 @@ namespace gardaRel.Shared.Services
                             // Set from checkList.ServerId, which is already filled in by the step
                             // above or by an earlier run.
                             checkListItem.ServerCheckListInstanceId = checkList.ServerId;
-                            var checkListItemJson = await _webService.Post("http://devapi.backend.example/api/checklistiteminstance", null ,JsonConvert.SerializeObject(checkListItem));
+                            var checkListItemJson = await _webService.Post(SharedConstants.CheckListItemInstanceUrl, null ,JsonConvert.SerializeObject(checkListItem));
                             var objectDef = new { resource = 0 };
                             if (checkListItemJson != null)
                             {
@@ -316,7 +316,7 @@ namespace gardaRel.Shared.Services
                             ServerOrderInstanceId = orderInstance.ServerId,
                             ArticleBooking = _conn.Table<ArticleBooking> ().Where (x => x.DeliveryNoteBookingId == delBooking.OrderInstanceId)
                         };
-                        var deliveryNoteJson = await _webService.Post("http://devapi.backend.example/api/deliverynote", null ,JsonConvert.SerializeObject(newDel));
+                        var deliveryNoteJson = await _webService.Post(SharedConstants.DeliveryNoteBookingUrl, null ,JsonConvert.SerializeObject(newDel));
                         if (deliveryNoteJson != null)
                         {
                             delBooking.ServerOrderInstanceId = orderInstance.ServerId;
@@ -335,11 +335,11 @@ namespace gardaRel.Shared.Services
                     var checklistItemImages = _conn.Query<Image> ("SELECT Image.* FROM Image INNER JOIN CheckListItemInstance cli ON Image.CheckListItemInstanceId = cli.CheckListItemInstanceId INNER JOIN CheckListInstance cl ON cli.CheckListInstanceId = cl.CheckListInstanceId WHERE cl.OrderInstanceId = ?", orderInstance.OrderInstanceId);
                     // The capacity covers only the two joined lists. The delivery booking images
                     // added afterwards let the list grow.
-                    var deliveryBookingImages = new List<Image>(taskImages.Count + checklistItemImages.Count);
-                    deliveryBookingImages.AddRange(taskImages);
-                    deliveryBookingImages.AddRange(checklistItemImages);
-                    deliveryBookingImages.AddRange(_conn.Table<Image> ().Where (x => x.ServerDeliveryBookingId == orderInstance.ServerId));
-                    foreach (var image in deliveryBookingImages)
+                    var images = new List<Image>(taskImages.Count + checklistItemImages.Count);
+                    images.AddRange(taskImages);
+                    images.AddRange(checklistItemImages);
+                    images.AddRange(_conn.Table<Image> ().Where (x => x.ServerDeliveryBookingId == orderInstance.ServerId));
+                    foreach (var image in images)
                     {
                         Dictionary<string, string> dict = new Dictionary<string, string>();
                         // An image is tagged with the first nonzero server id in this order: task,
@@ -362,7 +362,7 @@ namespace gardaRel.Shared.Services
                             continue;
                         }
 
-                        var success = await _webService.UploadImage("http://devapi.backend.example/api/image", image.Name, dict);
+                        var success = await _webService.UploadImage(SharedConstants.ImageUrl, image.Name, dict);
 
                         if (!success)
                         {
@@ -372,8 +372,8 @@ namespace gardaRel.Shared.Services
 
                     // The order is PUT after all its children, so the server gets the final state
                     // once the dependent records exist.
-                    bool success2 = await _webService.Put("http://devapi.backend.example/api/orderinstance", null, JsonConvert.SerializeObject(orderInstance));
-                    if (!success2)
+                    bool updated = await _webService.Put(SharedConstants.OrderInstanceUrl, null, JsonConvert.SerializeObject(orderInstance));
+                    if (!updated)
                     {
                         return false;
                     }
@@ -391,7 +391,7 @@ namespace gardaRel.Shared.Services
 
                 foreach (var expense in expenses)
                 {
-                    var json = await _webService.Post("http://devapi.backend.example/api/expensebooking", null, JsonConvert.SerializeObject(expense));
+                    var json = await _webService.Post(SharedConstants.ExpenseBookingUrl, null, JsonConvert.SerializeObject(expense));
                     if (json != null)
                     {
                         expense.Sent = true;
@@ -426,10 +426,9 @@ namespace gardaRel.Shared.Services
         public async Task<bool> SendWorkTimeData()
         {
             _messenger.Publish(new SendStartedMessage(this));
-            var request = await SendBookingData();
             // Work-time bookings are still sent when the booking export returned false. In that
             // case the final result stays false.
-            bool success = request;
+            bool success = await SendBookingData();
             // Only bookings with both a start and a stop time are sent. Open bookings wait until
             // they are stopped.
             var workTimeBookings = _conn.Table<WorkTimeBooking>().Where(x => x.Sent == false && x.StartTime != null && x.StopTime != null);
@@ -438,7 +437,7 @@ namespace gardaRel.Shared.Services
 
             foreach (var booking in workTimeBookings)
             {
-                var respString = await _webService.Post("http://devapi.backend.example/api/worktimebooking", null, JsonConvert.SerializeObject(booking));
+                var respString = await _webService.Post(SharedConstants.WorkTimeBookingUrl, null, JsonConvert.SerializeObject(booking));
                 if (respString != null)
                 {
                     var respObj = JsonConvert.DeserializeAnonymousType(respString, returnObj);
