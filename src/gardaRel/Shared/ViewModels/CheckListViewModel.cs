@@ -77,7 +77,7 @@ namespace gardaRel.Shared.ViewModels
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
             // The connection is opened here rather than in the constructor; a ReloadMessage that
             // arrives before Start would reach LoadList with no connection.
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
 
             LoadList();
         }

@@ -80,7 +80,7 @@ namespace gardaRel.Shared.ViewModels
         {
             base.Start();
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
             // The token is kept in a field because the messenger holds subscriptions weakly;
             // quantity changes coming from the article screens are saved through this handler.
             _saveBookingsToken = _messenger.Subscribe<ArticleSaveMessage>(OnArticleSaveMessage);

@@ -63,7 +63,7 @@ namespace gardaRel.Shared.ViewModels
 		{
 			base.Start();
 			var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-			_conn = factory.Create("gardaRel.db");
+			_conn = factory.Create(SharedConstants.DbName);
 			_saveBookingsToken = _messenger.Subscribe<ExpenseSaveMessage>(OnExpenseSaveMessage);
 			LoadBookingList();
 			

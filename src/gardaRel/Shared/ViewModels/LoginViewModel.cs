@@ -46,7 +46,7 @@ namespace gardaRel.Shared.ViewModels
 		{
 			base.Start();
 			var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-			_conn = factory.Create("gardaRel.db");
+			_conn = factory.Create(SharedConstants.DbName);
 
 			// Without a device authorization the device is authorized first; with an existing
 			// login the order list opens right away.

@@ -75,7 +75,7 @@ namespace gardaRel.Shared.ViewModels
 		{
 			base.Start();
 			var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-			_conn = factory.Create("gardaRel.db");
+			_conn = factory.Create(SharedConstants.DbName);
 			// Single throws if the order id passed to Init is not in the local database.
 			_currentOrder = _conn.Table<Order>().Single(x => x.OrderId == _orderId);
 			LoadOrderDetailDisplay();

@@ -84,7 +84,7 @@ namespace gardaRel.Shared.ViewModels
             base.Start();
 
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
 
             // Single throws if the employee row passed to Init is absent, so Init must receive an
             // id already stored locally.

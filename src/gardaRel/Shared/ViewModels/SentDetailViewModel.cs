@@ -56,7 +56,7 @@ namespace gardaRel.Shared.ViewModels
 
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
 
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
             // CurrentOrder is null when no instance has the id given to Init.
             CurrentOrder = _conn.Find<OrderInstance>(x => x.OrderInstanceId == _orderInstanceId);
 

@@ -72,7 +72,7 @@ namespace gardaRel.Shared.ViewModels
 
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
 
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
 
             LoadOrderInstances();
         }

@@ -78,7 +78,7 @@ namespace gardaRel.Shared.ViewModels
             base.Start();
 
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
 
             // Single throws if no task with this id exists, so the screen needs a stored task.
             _parent = _conn.Table<Models.Task>().Single(x => x.TaskId == _parentId);

@@ -33,7 +33,7 @@ namespace gardaRel.Shared.ViewModels
             base.Start();
 
             var factory = Mvx.Resolve<ISQLiteConnectionFactory>();
-            _conn = factory.Create("gardaRel.db");
+            _conn = factory.Create(SharedConstants.DbName);
 
             LoadVehicles();
         }
