@@ -57,10 +57,10 @@ namespace gardaRel.Shared.ViewModels
 
                 if (json != null)
                 {
-                    List<Article> vehicles = JsonConvert.DeserializeObject<List<Article>>(json);
+                    List<Article> articles = JsonConvert.DeserializeObject<List<Article>>(json);
 
-                    if (vehicles.Count > 0)
-                        _conn.InsertAll(vehicles, "OR REPLACE");
+                    if (articles.Count > 0)
+                        _conn.InsertAll(articles, "OR REPLACE");
                 }
             }
             catch (Exception)
