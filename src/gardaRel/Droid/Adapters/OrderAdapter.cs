@@ -67,8 +67,7 @@ namespace gardaRel.Droid.Adapters
         public override bool IsEnabled(int position)
         {
             var item = GetRawItem(position);
-            bool result = (item is OrderDisplay);
-            return result;
+            return item is OrderDisplay;
         }
 
         public Java.Lang.Object[] GetSections()

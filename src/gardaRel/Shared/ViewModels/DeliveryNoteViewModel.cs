@@ -102,8 +102,7 @@ namespace gardaRel.Shared.ViewModels
             {
                 // Article bookings point to the note by its OrderInstanceId, so that value also
                 // serves as the note's key here.
-                var articles = _conn.Table<ArticleBooking>().Where(x => x.DeliveryNoteBookingId == _deliveryNote.OrderInstanceId).ToList();
-                Articles = articles;
+                Articles = _conn.Table<ArticleBooking>().Where(x => x.DeliveryNoteBookingId == _deliveryNote.OrderInstanceId).ToList();
             }
         }
 

@@ -119,7 +119,7 @@ namespace gardaRel.Shared.ViewModels
 
 			var details =
 				_tasks.Select(task => new {task, isActiveTask = activeTask != null && activeTask.ParentTaskId == task.TaskId})
-					.Select(@t => new OrderDetailDisplay {Name = @t.task.ShortText, StartTime = @t.isActiveTask ? activeTask.StartTime : null, Id = @t.task.TaskId, Type = @t.isActiveTask ? OrderDetailType.TaskRunning : OrderDetailType.TaskNotRunning}).ToList();
+					.Select(t => new OrderDetailDisplay {Name = t.task.ShortText, StartTime = t.isActiveTask ? activeTask.StartTime : null, Id = t.task.TaskId, Type = t.isActiveTask ? OrderDetailType.TaskRunning : OrderDetailType.TaskNotRunning}).ToList();
 			details.AddRange(_checkLists.Select(checkList => new OrderDetailDisplay {Name = checkList.Name, StartTime = null, Id = checkList.CheckListId, Type = OrderDetailType.CheckList }));
 			// Sorting by type first groups the entries in the order of the OrderDetailType values,
 			// then by name within each group.

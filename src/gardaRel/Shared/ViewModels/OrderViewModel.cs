@@ -236,7 +236,7 @@ namespace gardaRel.Shared.ViewModels
             if (!result)
                 return;
 
-            var sendResult = await _syncService.SendWorkTimeData();
+            await _syncService.SendWorkTimeData();
 
             if (_cancellationToken != null)
                 _cancellationToken.Cancel();

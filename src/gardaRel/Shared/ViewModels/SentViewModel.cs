@@ -85,8 +85,7 @@ namespace gardaRel.Shared.ViewModels
         private void LoadOrderInstances()
         {
             // Newest first by id; only completed instances, whether sent or not.
-            var orderInstances = _conn.Table<OrderInstance>().Where(x => x.Status == OrderStatus.Completed).OrderByDescending(x => x.OrderInstanceId).Take(100).ToList();
-            OrderInstances = orderInstances;
+            OrderInstances = _conn.Table<OrderInstance>().Where(x => x.Status == OrderStatus.Completed).OrderByDescending(x => x.OrderInstanceId).Take(100).ToList();
         }
 
         public void ResendData()
