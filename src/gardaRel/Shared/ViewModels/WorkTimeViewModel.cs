@@ -52,9 +52,9 @@ namespace gardaRel.Shared.ViewModels
         /// <summary>
         /// The list is rebuilt after the service switches, so only the new kind shows as running.
         /// </summary>
-        private async void DoSelectWorkTimeItem(WorkTimeDisplay order)
+        private async void DoSelectWorkTimeItem(WorkTimeDisplay workTime)
         {
-            await _time.StartWorkTime(order.Type);
+            await _time.StartWorkTime(workTime.Type);
             UpdateDisplay();
         }
 
